@@ -28,14 +28,14 @@ namespace telteRia
             try
             {
                 Microsoft.Win32.RegistryKey HKLM = Microsoft.Win32.Registry.LocalMachine;
-                Microsoft.Win32.RegistryKey software = HKLM.CreateSubKey("Software\\GigabyteFusion");
-                Object value = software.GetValue("positionX");
-                Object value1 = software.GetValue("positionY");
+                Microsoft.Win32.RegistryKey software = HKLM.OpenSubKey("Software\\GigabyteFusion");
+                Object value = software?.GetValue("positionX");
+                Object value1 = software?.GetValue("positionY");
+                software?.Close();
+                HKLM.Close();
                 string s = (string)value;
                 string s1 = (string)value1;
-                software.Close();
-                HKLM.Close();
-                // A missing value casts to null and converts to 0, so the window still moves; a
+                // A missing key or value casts to null and converts to 0, so the window still moves; a
                 // non-string value throws and the window stays put.
                 int x = Convert.ToInt32(s);
                 int y = Convert.ToInt32(s1);
