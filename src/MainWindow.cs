@@ -20,10 +20,10 @@ namespace telteRia
             closeTimer.Interval = 8000;
             closeTimer.Tick += new System.EventHandler(closeTimer_Tick);
             closeTimer.Enabled = true;
-            toGo();
+            placeAndStartMarquee();
 		}
 
-        private void toGo()
+        private void placeAndStartMarquee()
         {
             try
             {
