@@ -28,10 +28,10 @@ namespace telteRia
             try
             {
                 Microsoft.Win32.RegistryKey HKLM = Microsoft.Win32.Registry.LocalMachine;
-                Microsoft.Win32.RegistryKey software = HKLM.OpenSubKey("Software\\GigabyteFusion");
-                Object value = software?.GetValue("positionX");
-                Object value1 = software?.GetValue("positionY");
-                software?.Close();
+                Microsoft.Win32.RegistryKey positionKey = HKLM.OpenSubKey("Software\\GigabyteFusion");
+                Object value = positionKey?.GetValue("positionX");
+                Object value1 = positionKey?.GetValue("positionY");
+                positionKey?.Close();
                 HKLM.Close();
                 string s = (string)value;
                 string s1 = (string)value1;
